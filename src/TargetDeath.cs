@@ -1,0 +1,13 @@
+using UnityEngine;
+using System;
+public class TargetDeath : MonoBehaviour {
+	string[] DeathTriggerName = new string[]{
+		"Death1","Death2","Death3","Death4","Death5","Death6","Death7"
+	};
+	private Animator anim;
+	void OnEnable(){
+		anim = GetComponent<Animator> ();
+		// Integer Random.Range excludes the upper bound, so only indexes 0 to 5 can be chosen.
+		anim.SetTrigger (DeathTriggerName[UnityEngine.Random.Range(0,6)]);
+	}
+}
