@@ -42,3 +42,20 @@ public class Episods
     public RewardType ThirdReward;
     public Level[] levels;
 }
+
+public enum RewardType
+{
+    Gold,
+    Money
+}
+
+public enum Rank
+{
+    Bronze,
+    Sliver,
+    Golden
+}
+
+public enum FuelDeduct
+{
+}

@@ -39,3 +39,29 @@ public class DisplayGunsSpecification
 
 
 }
+
+/// <summary>
+/// A store item bought with saved gold.
+/// </summary>
+[Serializable]
+public class VirtualItem
+{
+    public int ItemID;
+    public string Name;
+    public int Price;
+    public Sprite Icon;
+    public Button ItemButton;
+}
+
+/// <summary>
+/// A store item sold for real money, its price shown as text.
+/// </summary>
+[Serializable]
+public class CurrencyItem
+{
+    public int ItemID;
+    public string Name;
+    public string Price;
+    public Sprite Icon;
+    public Button ItemButton;
+}

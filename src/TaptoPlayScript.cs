@@ -13,6 +13,11 @@ public class TaptoPlayScript : MonoBehaviour
 
     void Start()
     {
+        // DailyBouns in the menu reads "LastBonusClick" as a number, so a first run seeds it.
+        if (!PlayerPrefs.HasKey("LastBonusClick"))
+        {
+            PlayerPrefManager.SetLastBonusClick("0");
+        }
         // Runs at startup, so the menu loads without waiting for a tap.
         LoadMenuScene();
     }
