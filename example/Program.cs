@@ -83,7 +83,7 @@ public static class Commands
 
     static void Show(GameObject go, string indent)
     {
-        if (!go.activeSelf) return;
+        if (!go.activeInHierarchy) return;
         string line = indent + go.name;
         if (go.tag != "Untagged") line += " #" + go.tag;
         Transform t = go.transform;

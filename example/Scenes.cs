@@ -160,11 +160,8 @@ public static partial class Scenes
         pulse.scalingtime = 1f;
     }
 
-    static void LevelSelectScene() { }
     static void SquadSelectionScene() { }
     static void GunSelectionScene() { }
     static void InventryScene() { }
     static void ShopScene() { }
-    static void GamePlayScene() { }
-    static void MoveScene() { }
 }

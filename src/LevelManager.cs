@@ -138,6 +138,10 @@ public class LevelManager : MonoBehaviour
         reloadButton.gameObject.SetActive(true);
 
         ActivateLevel();
+        if (isTimerEnabled)
+        {
+            InvokeRepeating("GameTimer", 1f, 1f);
+        }
         for (int i = 0; i < Game_Elements.InputPanal.Length; i++)
         {
             Game_Elements.InputPanal[i].SetActive(true);
@@ -159,6 +163,7 @@ public class LevelManager : MonoBehaviour
             Levels[level].Player.SetActive(true);
             Objectives = Levels[level].Objective;
             LevelTime = Levels[level].LevelTime;
+            isTimerEnabled = Levels[level].isTimeBased;
 
         }
         else
@@ -171,6 +176,8 @@ public class LevelManager : MonoBehaviour
             Levels[l].Player.SetActive(true);
             enableCrossHair = true;
             Objectives = Levels[l].Objective;
+            LevelTime = Levels[l].LevelTime;
+            isTimerEnabled = Levels[l].isTimeBased;
 
         }
     }
@@ -271,9 +278,11 @@ public class LevelManager : MonoBehaviour
         yield return new WaitForSeconds(1f);
         CancelInvoke();
         CoundDownSFX.GetComponent<AudioSource>().Stop();
-        // ZoomButton toggles, so this closes the scope only if it was open and would open it
-        // otherwise.
-        ZoomButton();
+        // ZoomButton toggles, so it is called only to close an open scope.
+        if (ZoomButtonCheck)
+        {
+            ZoomButton();
+        }
 
         // Rank 1, 2 and 3 give the brown, silver and gold particle material; any other value keeps
         // the current one.
@@ -661,7 +670,7 @@ public class LevelManager : MonoBehaviour
 
     /// <summary>
     /// Turning the images off first restarts them when a second headshot comes before the 1.5
-    /// second hide; an earlier pending hide can still end the newer display early.
+    /// second hide; the earlier pending hide is cancelled, so the newer display gets its full time.
     /// </summary>
     public void HeadShot()
     {
@@ -676,6 +685,7 @@ public class LevelManager : MonoBehaviour
         }
         HeadShootImage.SetActive(true);
         MoneyReaward.SetActive(true);
+        CancelInvoke("DisableHeadShot");
         Invoke("DisableHeadShot", 1.5f);
     }
     public void DisableHeadShot()

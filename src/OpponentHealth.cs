@@ -24,12 +24,11 @@ public class OpponentHealth : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider other){
 		if (other.gameObject.CompareTag("OpponentDamage")&& IsTakingDamge) {
-			// Death happens on the hit that arrives after hp reaches 0, not on the hit that brings
-			// it there. With maxHp 10, the first hit leaves 0 and the second hit kills.
+			// The hit that brings hp to 0 kills. With maxHp 10, the first hit kills.
+			hp = hp - 10;
 			if (hp <= 0) {
 				Die();
 			} else {
-			hp = hp - 10;
 			GameObject blood = Instantiate (Blood, transform.position, Quaternion.identity);
 			StartCoroutine (DestroyBlood (blood));
 			}

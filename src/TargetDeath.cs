@@ -7,7 +7,7 @@ public class TargetDeath : MonoBehaviour {
 	private Animator anim;
 	void OnEnable(){
 		anim = GetComponent<Animator> ();
-		// Integer Random.Range excludes the upper bound, so only indexes 0 to 5 can be chosen.
-		anim.SetTrigger (DeathTriggerName[UnityEngine.Random.Range(0,6)]);
+		// Integer Random.Range excludes the upper bound, so 7 lets all seven be chosen.
+		anim.SetTrigger (DeathTriggerName[UnityEngine.Random.Range(0,7)]);
 	}
 }

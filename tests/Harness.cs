@@ -39,3 +39,18 @@ public abstract class Harness
         return Do("show").Split('\n').Select(l => l.Trim()).FirstOrDefault(l => l == name || l.StartsWith(name + " "));
     }
 }
+
+public abstract class MissionHarness : Harness
+{
+    /// <summary>Plays a level (counted from 0) from the level select, as a menu start.</summary>
+    protected void FromMenu(int level)
+    {
+        if (PlayerPrefManager.GetCompletedLevel() < level) PlayerPrefManager.SetCompletedLevel(level);
+        Do("load 3 - LevelSelect", "wait 0.1", "click Level" + (level + 1), "click PlayLevelButton", "wait 1");
+    }
+
+    protected static T Get<T>(string name)
+    {
+        return GameObject.Find(name).GetComponent<T>();
+    }
+}
