@@ -160,8 +160,4 @@ public static partial class Scenes
         pulse.scalingtime = 1f;
     }
 
-    static void SquadSelectionScene() { }
-    static void GunSelectionScene() { }
-    static void InventryScene() { }
-    static void ShopScene() { }
 }

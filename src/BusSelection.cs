@@ -157,7 +157,7 @@ public class BusSelection : MonoBehaviour
     {
         if (PlayerPrefManager.GetGunsLock(CurrentGun.ToString()) == 1)
         {
-            CurrentGun = PlayerPrefManager.GetCurrentGun();
+            PlayerPrefManager.SetCurrentGun(CurrentGun);
             price.text = "EQUIPIED";
         }
         playButton();

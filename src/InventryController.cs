@@ -65,15 +65,15 @@ public class InventryController : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Order matters: the previously saved gun is reset after the new one is marked. If x is
-	/// already current, it ends up showing Equipe rather than Equiped.
+	/// Order matters: the previously saved gun is reset before the new one is marked, so a tap on
+	/// the gun already current still leaves it showing Equiped.
 	/// </summary>
 	public void onBtnClickGun(int x){
 		playButton ();
-		Gun [x].Equipe.SetActive (false);
-		Gun [x].Equiped.SetActive (true);
 		Gun[PlayerPrefManager.GetCurrentGun()].Equipe.SetActive(true);
 		Gun[PlayerPrefManager.GetCurrentGun()].Equiped.SetActive(false);
+		Gun [x].Equipe.SetActive (false);
+		Gun [x].Equiped.SetActive (true);
 		PlayerPrefManager.SetCurrentGun (x);
 	}
 	

@@ -23,7 +23,7 @@ public class SquadSelection : MonoBehaviour
     /// Static, so the chosen companion keeps its value after this component is gone and across
     /// scene loads.
     /// </summary>
-    public static int companionNo;
+    public static int companionNo = 1;
 
     public int activeObjectIdx = 0;
     public Vector3 cameraOffset;
@@ -122,8 +122,21 @@ public class SquadSelection : MonoBehaviour
         bl_SceneLoader.instence.LoadLevel("2 - MainMenu");
     }
 
+    /// <summary>
+    /// Companions are bought with gold, the total this screen shows.
+    /// </summary>
     public void BuyButton()
     {
+        if (PlayerPrefManager.GetGold() >= prices[companionNo - 1])
+        {
+            PlayerPrefManager.SetGold(PlayerPrefManager.GetGold() - prices[companionNo - 1]);
+            PlayerPrefs.SetInt("Companion" + companionNo, 1);
+            SetLock();
+        }
+        else
+        {
+            NoInterComPanal.SetActive(true);
+        }
     }
 
     private void disabletext()
