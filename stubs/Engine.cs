@@ -163,7 +163,6 @@ namespace UnityEngine
                     Host.Call(mb, value ? "OnEnable" : "OnDisable");
             }
         }
-        public bool isActiveAndEnabled { get { return isEnabled && gameObject.activeInHierarchy; } }
         internal virtual void EngineUpdate() { }
     }
 
@@ -197,7 +196,6 @@ namespace UnityEngine
         public void InvokeRepeating(string method, float time, float rate) { invokes.Add((method, Time.now + time, rate)); }
         public void CancelInvoke() { invokes.Clear(); }
         public void CancelInvoke(string method) { invokes.RemoveAll(i => i.method == method); }
-        public bool IsInvoking(string method) { return invokes.Any(i => i.method == method); }
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -446,15 +444,12 @@ namespace UnityEngine
         {
             GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
             var map = new Dictionary<Object, Object>();
-            bool wasBuilding = building;
-            building = true;
             GameObject copy = Clone(source, map);
             copy.name = source.name + "(Clone)";
             foreach (Component c in map.Values.OfType<Component>())
                 for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
                     foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                         if (f.GetValue(c) is Object v && map.TryGetValue(v, out Object mapped)) f.SetValue(c, mapped);
-            building = wasBuilding;
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             if (!building)
