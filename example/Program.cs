@@ -37,6 +37,7 @@ public static class Commands
                 case "slide": Find(words[1]).GetComponent<Slider>().value = Number(words[2]); break;
                 case "wait": Host.Run(Number(rest)); break;
                 case "enter": Find(words[1]).SendMessage("OnTriggerEnter", Find(words[2]).GetComponent<Collider>()); break;
+                case "event": Find(words[1]).SendMessage(words[2]); break;
                 case "bump": Find(words[1]).SendMessage("OnCollisionEnter", new Collision { collider = Find(words[2]).GetComponent<Collider>() }); break;
                 case "shoot": Shoot(Find(words[1]), (int)Number(words[2])); break;
                 case "load": Host.Load(rest); break;
@@ -73,11 +74,13 @@ public static class Commands
 
     static void Shoot(GameObject target, int damage)
     {
+        AS_BulletHiter hiter = target.GetComponent<AS_BulletHiter>();
+        if (hiter == null) throw new ArgumentException(target.name + " is not a target");
         AS_Bullet bullet = new GameObject("Bullet").AddComponent<AS_Bullet>();
         bullet.Damage = damage;
         Camera camera = Camera.main;
         bullet.pointShoot = camera ? camera.transform.position : Vector3.zero;
-        target.GetComponent<AS_BulletHiter>().OnHit(new RaycastHit { point = target.transform.position }, bullet);
+        hiter.OnHit(new RaycastHit { point = target.transform.position }, bullet);
         UnityEngine.Object.Destroy(bullet.gameObject);
     }
 

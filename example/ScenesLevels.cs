@@ -117,7 +117,7 @@ public static partial class Scenes
         camera.transform.localPosition = new Vector3(0, 2, -20);
         player.AddComponent<FPSInputController>().playerCamera = camera;
         ActivateGunScipt guns = player.AddComponent<ActivateGunScipt>();
-        guns.guns = new[] { Obj(name + "Gun1", player, false), Obj(name + "Gun2", player, false), Obj(name + "Gun3", player, false) };
+        guns.guns = new[] { Obj(name + "Gun1", player, false), Obj(name + "Gun2", player, false), Obj(name + "Gun3", player, false), Obj(name + "Gun4", player, false) };
         return player;
     }
 
@@ -219,8 +219,8 @@ public static partial class Scenes
         Mission8 m8 = Collide("BriefcaseTrigger", level).AddComponent<Mission8>();
         m8.gang1 = Obj("Gang1", level);
         m8.gang1_Breafcase = Obj("Gang1Briefcase", m8.gang1);
-        m8.gang2_1 = Obj("Gang2A", level);
-        m8.gang2_2 = Obj("Gang2B", level);
+        m8.gang2_1 = Collide("Gang2A", level);
+        m8.gang2_2 = Collide("Gang2B", level);
         Runner(m8.gang2_1, -4); Runner(m8.gang2_2, 4);
         m8.gang2_Breafcase = Obj("Gang2Briefcase", m8.gang2_1);
         ActiveTrafficLines traffic = Obj("Traffic", level).AddComponent<ActiveTrafficLines>();
@@ -252,8 +252,7 @@ public static partial class Scenes
         data[2].Objective = 3;
         Collide("Level3Action", level, "Action");
         GameObject thug = Enemy("Thug", level);
-        GameObject zombie = Animated("Zombie1", level).gameObject;
-        zombie.tag = "Zombie";
+        GameObject zombie = Collide("Zombie1", level, "Zombie").AddComponent<Animator>().gameObject;
         zombie.transform.localPosition = new Vector3(10, 0, 10);
         Collide("ZombieHand", zombie, "OpponentDamage").AddComponent<DamageOpponent>();
         Obj("ZombieCam", level).AddComponent<LookAtEnemey>();
@@ -286,13 +285,13 @@ public static partial class Scenes
         }
         Mission11 m11 = Collide("Mission11Trigger", level).AddComponent<Mission11>();
         m11.gang1 = Obj("M11Gang1", level);
-        m11.gang2 = Animated("M11Gang2", level).gameObject;
+        m11.gang2 = Collide("M11Gang2", level).AddComponent<Animator>().gameObject;
         Runner(m11.gang2, 6);
         Mission12 m12 = Collide("Mission12Trigger", level).AddComponent<Mission12>();
-        m12.gang1 = Animated("M12Gang1", level, false).gameObject;
+        m12.gang1 = Collide("M12Gang1", level, "Untagged", false).AddComponent<Animator>().gameObject;
         m12.gang1.tag = "target2";
         m12.gang1.transform.localPosition = new Vector3(0, 0, 44);
-        m12.gang2 = Animated("M12Gang2", level, false).gameObject;
+        m12.gang2 = Collide("M12Gang2", level, "Untagged", false).AddComponent<Animator>().gameObject;
         Runner(m12.gang1, 0).speed = 1; Runner(m12.gang2, 10);
         level5Mission civilianTrigger = Collide("CivilianTrigger", level).AddComponent<level5Mission>();
         civilianTrigger.Civilian = Animated("Civilian1", level).gameObject;

@@ -113,7 +113,9 @@ namespace UnityEngine
 
         public void SendMessage(string method, object value = null)
         {
-            foreach (MonoBehaviour mb in components.OfType<MonoBehaviour>().ToList()) Host.Call(mb, method, value);
+            bool received = false;
+            foreach (MonoBehaviour mb in components.OfType<MonoBehaviour>().ToList()) received |= Host.Call(mb, method, value);
+            if (!received) Host.Print("SendMessage " + method + " has no receiver!");
         }
 
         public static GameObject Find(string name)
@@ -503,7 +505,7 @@ namespace UnityEngine
 
         static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
-        internal static void Call(MonoBehaviour mb, string name, object value = null)
+        internal static bool Call(MonoBehaviour mb, string name, object value = null)
         {
             Type type = mb.GetType();
             if (!methods.TryGetValue((type, name), out MethodInfo m))
@@ -513,13 +515,14 @@ namespace UnityEngine
                         .FirstOrDefault(x => x.Name == name && x.GetParameters().Length <= 1);
                 methods[(type, name)] = m;
             }
-            if (m == null) return;
+            if (m == null) return false;
             try
             {
                 object result = m.Invoke(mb, m.GetParameters().Length == 1 ? new[] { value } : null);
                 if (result is IEnumerator e) mb.StartCoroutine(e);
             }
             catch (TargetInvocationException e) { Report(e.InnerException); }
+            return true;
         }
 
         static void Report(Exception e)

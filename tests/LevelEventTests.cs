@@ -95,10 +95,9 @@ public class LevelEventTests : MissionHarness
         Assert.Null(Line("BossIntro"));
         Assert.False(Get<Animator>("Boss").applyRootMotion);
 
-        GameObject bossCam = GameObject.Find("BossCam");
         foreach (string animationEvent in new[] { "EnableUi", "EnableBoss2", "EnableSecondCam", "EnableParticalmouth", "DisableThisCam" })
-            bossCam.SendMessage(animationEvent);
-        GameObject.Find("IntroCam").SendMessage("DisableCam");
+            Do("event BossCam " + animationEvent);
+        Do("event IntroCam DisableCam");
         Do("wait 0.6");
         Assert.Equal("HUD alpha=1", Line("HUD"));
         Assert.Equal("BossCam camera off", Line("BossCam"));

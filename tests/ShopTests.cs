@@ -39,6 +39,10 @@ public class ShopTests : Harness
         Assert.Contains("interstitial", Do("click InventoryButton", "wait 1"));
         Assert.NotNull(Line("Inventory"));
         Assert.Contains("-- scene 7 - Shop", Do("load 5 - GunSelection", "click ShopButton", "wait 1"));
+
+        PlayerPrefManager.SetMoney(3000);
+        Do("load 5 - GunSelection", "wait 0.5", "click GunButton4", "click BuyButton", "load 3 - LevelSelect", "wait 0.1", "click PlayLevelButton", "wait 1");
+        Assert.NotNull(Line("Player1Gun4"));
     }
 
     [Fact]
