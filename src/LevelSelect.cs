@@ -77,44 +77,44 @@ public class LevelSelect : MonoBehaviour
                 FillImage.maxValue = episods[i].levels.Length * 3;               
                 episods[i].Episod.SetActive(true);
                 PlayerPrefManager.SetCurrentEpLevelLength(i.ToString(), episods[i].levels.Length);
-                // The skull bar, milestone rewards and objective panel are set up only while some
-                // level of the episode is still uncompleted.
-                if (PlayerPrefManager.GetCompletedLevel() < PlayerPrefManager.GetCurrentEpLevelLength(i.ToString()))
-                {              
-                    int SkullCounter = PlayerPrefManager.GetSkullCounting(i.ToString());
-                    SetRewardImages(i);
-                    // Counts up one step at a time. The label is written only when SkullCounter is
-                    // above 0.
-                    for (int j = 0; j < SkullCounter; j++)
-                    {
-                        FillImage.value++;
-                        SkullCount.text = FillImage.value.ToString();
-                    }
-                    int _gold = PlayerPrefManager.GetRewardSkull(i.ToString(), i_firstReward.ToString());
-                    int _silver = PlayerPrefManager.GetRewardSkull(i.ToString(), i_secondReward.ToString());
-                    int _diamond = PlayerPrefManager.GetRewardSkull(i.ToString(), i_thirdReward.ToString());
+                // The skull bar and milestone rewards are set up on every visit; the objective panel
+                // opens only while some level of the episode is still uncompleted.
+                int SkullCounter = PlayerPrefManager.GetSkullCounting(i.ToString());
+                SetRewardImages(i);
+                // Counts up one step at a time. The label is written only when SkullCounter is
+                // above 0.
+                for (int j = 0; j < SkullCounter; j++)
+                {
+                    FillImage.value++;
+                    SkullCount.text = FillImage.value.ToString();
+                }
+                int _gold = PlayerPrefManager.GetRewardSkull(i.ToString(), i_firstReward.ToString());
+                int _silver = PlayerPrefManager.GetRewardSkull(i.ToString(), i_secondReward.ToString());
+                int _diamond = PlayerPrefManager.GetRewardSkull(i.ToString(), i_thirdReward.ToString());
                 
-                    // For n levels the thresholds are 2n+2, 2n+1 and 2n; with 10 levels that is
-                    // 22, 21 and 20. The first milestone needs the most skulls, and with one level
-                    // its threshold of 4 exceeds the maximum of 3. The else-if chain grants at
-                    // most one milestone per Start, and the saved flag lets a later visit grant
-                    // the next one.
-                    if (SkullCounter >= episods[i].levels.Length * 3 - (episods[i].levels.Length - 2) && _gold == 0)
-                    {
-                        PlayerPrefManager.SetRewardSkull(1, i.ToString(), i_firstReward.ToString());
-                        SetBoldRewardImages(i, episods[i].levels.Length * 3 - (episods[i].levels.Length - 2));
-                    }
-                    else if (SkullCounter >= episods[i].levels.Length * 3 - (episods[i].levels.Length - 1) && _silver == 0)
-                    {
-                        PlayerPrefManager.SetRewardSkull(1, i.ToString(), i_secondReward.ToString());
-                        SetBoldRewardImages(i, episods[i].levels.Length * 3 - (episods[i].levels.Length - 1));
-                    }
-                    else if (SkullCounter >= episods[i].levels.Length * 3 - episods[i].levels.Length && _diamond == 0)
-                    {
-                        PlayerPrefManager.SetRewardSkull(1, i.ToString(), i_thirdReward.ToString());
-                        // (n - 0) is n, which gives the 2n threshold.
-                        SetBoldRewardImages(i, episods[i].levels.Length * 3 - (episods[i].levels.Length - 0));
-                    }
+                // For n levels the thresholds are 2n+2, 2n+1 and 2n; with 10 levels that is
+                // 22, 21 and 20. The first milestone needs the most skulls, and with one level
+                // its threshold of 4 exceeds the maximum of 3. The else-if chain grants at
+                // most one milestone per Start, and the saved flag lets a later visit grant
+                // the next one.
+                if (SkullCounter >= episods[i].levels.Length * 3 - (episods[i].levels.Length - 2) && _gold == 0)
+                {
+                    PlayerPrefManager.SetRewardSkull(1, i.ToString(), i_firstReward.ToString());
+                    SetBoldRewardImages(i, episods[i].levels.Length * 3 - (episods[i].levels.Length - 2));
+                }
+                else if (SkullCounter >= episods[i].levels.Length * 3 - (episods[i].levels.Length - 1) && _silver == 0)
+                {
+                    PlayerPrefManager.SetRewardSkull(1, i.ToString(), i_secondReward.ToString());
+                    SetBoldRewardImages(i, episods[i].levels.Length * 3 - (episods[i].levels.Length - 1));
+                }
+                else if (SkullCounter >= episods[i].levels.Length * 3 - episods[i].levels.Length && _diamond == 0)
+                {
+                    PlayerPrefManager.SetRewardSkull(1, i.ToString(), i_thirdReward.ToString());
+                    // (n - 0) is n, which gives the 2n threshold.
+                    SetBoldRewardImages(i, episods[i].levels.Length * 3 - (episods[i].levels.Length - 0));
+                }
+                if (PlayerPrefManager.GetCompletedLevel() < PlayerPrefManager.GetCurrentEpLevelLength(i.ToString()))
+                {
                     int CurrentLevel = PlayerPrefManager.GetCurrentLevel(i.ToString());
                     // Opens the objective panel for the level last chosen in this episode.
                     OnlevelClick(CurrentLevel);

@@ -80,6 +80,7 @@ public class SquadSelection : MonoBehaviour
         gold.text = PlayerPrefManager.GetGold().ToString();
         money.text = PlayerPrefManager.GetMoney().ToString();
 
+        companionNo = activeObjectIdx + 1;
         SetLock();
     }
 

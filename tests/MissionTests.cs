@@ -60,6 +60,20 @@ public class LevelSelectTests : MissionHarness
         Assert.Equal(2, PlayerPrefManager.GetGold());
         Assert.Equal(500, PlayerPrefManager.GetMoney());
     }
+
+    [Fact]
+    public void SkullBarAndMilestonesStillShowAfterTheLastLevel()
+    {
+        PlayerPrefManager.SetCompletedLevel(4);
+        PlayerPrefManager.SetSkullCounting(9, "0");
+        Do("load 3 - LevelSelect", "wait 0.1");
+        Assert.Equal("SkullCount \"9\"", Line("SkullCount"));
+        Assert.Equal("SkullBar slider=9/12", Line("SkullBar"));
+        Assert.Equal("Reward2 image=MoneyColor", Line("Reward2"));
+        Assert.Equal(500, PlayerPrefManager.GetMoney());
+        Assert.Equal(2, PlayerPrefManager.GetGold());
+        Assert.Null(Line("ObjectivePanel"));
+    }
 }
 
 public class MissionTests : MissionHarness

@@ -99,6 +99,11 @@ public class ShopTests : Harness
         Assert.Equal(2, PlayerPrefManager.GetGold());
         Assert.Equal(1, PlayerPrefs.GetInt("Companion2"));
         Assert.Contains("-- scene 5 - GunSelection", Do("wait 1.1", "click SelectButton", "wait 0.1"));
+
+        PlayerPrefManager.SetGold(5);
+        Do("load 4 - SquadSelection", "wait 0.1", "click BuyButton");
+        Assert.Equal(1, PlayerPrefs.GetInt("Companion1"));
+        Assert.Equal(0, PlayerPrefManager.GetGold());
     }
 
     [Fact]
