@@ -83,10 +83,9 @@ public static partial class Scenes
     }
 
     /// <summary>A target: its DamageManager and TargetDeath, and a head and a body part.</summary>
-    static GameObject Enemy(string name, GameObject parent, int hp = 100, bool wire = true, string firstChild = null)
+    static GameObject Enemy(string name, GameObject parent, int hp = 100, bool wire = true)
     {
         GameObject enemy = parent == null ? Host.Prefab(name) : Obj(name, parent);
-        if (firstChild != null) Obj(firstChild, enemy, false);
         enemy.AddComponent<Animator>();
         DamageManager damage = enemy.AddComponent<DamageManager>();
         damage.hp = hp;
@@ -310,7 +309,8 @@ public static partial class Scenes
         cut.mainCutObject = cut.gameObject;
         cut.compainonFollowObj = Obj("CompanionFollow", level);
         Obj("IntroCam", level).AddComponent<Level5StartCutScene>().player = Obj("Sidekick", level, false);
-        GameObject boss = Enemy("Boss", level, 300, true, "BossMouthFx");
+        GameObject boss = Animated("Boss", level).gameObject;
+        Obj("BossMouthFx", boss, false);
         NavMeshAgent agent = boss.AddComponent<NavMeshAgent>();
         GameObject bossCam = Obj("BossCam", level);
         bossCam.AddComponent<Camera>();
@@ -325,7 +325,8 @@ public static partial class Scenes
         monster.destination = Obj("BossMark", level).transform;
         monster.destination.localPosition = new Vector3(0, 0, 7);
         monster.boss = boss;
-        monster.boss2 = Obj("Boss2", level, false);
+        monster.boss2 = Enemy("Boss2", level, 300);
+        monster.boss2.SetActive(false);
         monster.cam2 = Obj("Cam2", level, false);
         Obj("Cam2Fx", monster.cam2, false);
         monster.PlayerUi = hud.GetComponent<CanvasGroup>();

@@ -106,6 +106,10 @@ public class LevelEventTests : MissionHarness
         Assert.NotNull(Line("Cam2Fx"));
         Assert.NotNull(Line("Sidekick"));
         Assert.Null(Line("IntroCam"));
+
+        Do("shoot Boss2Body 150", "shoot Boss2Head 150", "wait 3.5");
+        Assert.Equal("Win", GameManager.Instance.GameStatus);
+        Assert.NotNull(Line("CompleteSecond"));
         Assert.Empty(Host.Errors);
     }
 }
