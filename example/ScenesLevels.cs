@@ -9,6 +9,8 @@ public static partial class Scenes
     {
         Common();
         GameObject screen = Obj("LevelSelect");
+        // An overlay canvas: its centre stands at the middle of the screen.
+        screen.transform.position = new Vector3(Screen.width / 2f, Screen.height / 2f, 0);
         LevelSelect select = screen.AddComponent<LevelSelect>();
         select.Locked = true;
         select.levelPanal = Obj("LevelPanel", screen).GetComponent<RectTransform>();

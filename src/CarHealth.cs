@@ -26,6 +26,7 @@ public class CarHealth :AS_BulletHiter
 			GameObject GO = new GameObject ("SoundHit");
 			GO.AddComponent <AS_SoundOnHit>();
 			GameObject F= Instantiate(GO, collision.transform.position, Quaternion.identity);
+			Destroy(GO);
 			F.GetComponent<AS_SoundOnHit>().Sounds=Sounds;
 			F.gameObject.transform.parent =gameObject.transform;
 			Destroy(F,3);

@@ -28,11 +28,12 @@ public class CustomDamager :AS_BulletHiter
 			GameObject particle=Instantiate(ParticleHit, collision.transform.position, Quaternion.identity);
 			particle.gameObject.transform.parent =gameObject.transform;
 			Destroy(particle,3);
-			// A fresh empty "SoundHit" object is created here on every collision. Instantiate then
-			// copies it, so each hit produces two objects.
+			// A fresh empty "SoundHit" object is created here on every collision as the template
+			// that Instantiate copies; the template is destroyed once copied.
 			GameObject GO = new GameObject ("SoundHit");
 			GO.AddComponent <AS_SoundOnHit>();
 			GameObject F= Instantiate(GO, collision.transform.position, Quaternion.identity);
+			Destroy(GO);
 			F.GetComponent<AS_SoundOnHit>().Sounds=Sounds;
 			F.gameObject.transform.parent =gameObject.transform;
 			Destroy(F,3);

@@ -49,9 +49,9 @@ public class DestroyMonsterCamera: MonoBehaviour {
 	}
 	void Update () {
 	if (IsWalk) {
-			// The check runs only after SetDestination. Before the path is computed,
-			// remainingDistance can read 0 and end the walk at once.
-			if (agent.remainingDistance <= agent.stoppingDistance) {
+			// The check runs only after SetDestination, and waits for the path: before it is
+			// computed, remainingDistance can read 0 and would end the walk at once.
+			if (!agent.pathPending && agent.remainingDistance <= agent.stoppingDistance) {
 				Debug.Log("Boss Reached");
 				IsWalk=false;
 				IsStop=true;

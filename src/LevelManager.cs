@@ -137,6 +137,7 @@ public class LevelManager : MonoBehaviour
         zoomButton.gameObject.SetActive(true);
         reloadButton.gameObject.SetActive(true);
 
+        CurrentEpForNextlevel = PlayerPrefManager.GetEpisod();
         ActivateLevel();
         if (isTimerEnabled)
         {
@@ -150,7 +151,7 @@ public class LevelManager : MonoBehaviour
 
     /// <summary>
     /// Direct starts use StartLevel counted from one, so index StartLevel - 1; menu starts read a
-    /// zero-based index stored for episode "0", and only that path turns on the crosshair.
+    /// zero-based index stored for the saved episode, and only that path turns on the crosshair.
     /// </summary>
     void ActivateLevel()
     {
@@ -168,9 +169,8 @@ public class LevelManager : MonoBehaviour
         }
         else
         {
-            // Episode "0" is fixed here, while the result code reads the level of the current
-            // episode; these differ when another episode is selected.
-            int l = PlayerPrefManager.GetCurrentLevel((0).ToString());
+            // The level chosen in the saved episode, the one the result code reads.
+            int l = PlayerPrefManager.GetCurrentLevel((PlayerPrefManager.GetEpisod()).ToString());
 
             Levels[l].LevelObject.SetActive(true);
             Levels[l].Player.SetActive(true);
@@ -527,8 +527,7 @@ public class LevelManager : MonoBehaviour
     {
         playButton();
 
-        // CurrentEpForNextlevel is never assigned here, so it stays 0 and the check always reads
-        // episode "0".
+        // CurrentEpForNextlevel is the saved episode, set when the mission starts.
         if (PlayerPrefManager.GetCurrentLevel(CurrentEpForNextlevel.ToString()) < Levels.Length)
         {
             for (int i = 0; i < PlayerPrefManager.GetEpisodLength(); i++)

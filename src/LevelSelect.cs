@@ -66,7 +66,7 @@ public class LevelSelect : MonoBehaviour
     {
         // Restores normal time in case a previous scene left it changed.
         Time.timeScale = 1;
-        TempPlace = levelPanal.transform.position.x;
+        TempPlace = levelPanal.anchoredPosition.x;
         FillImage.value = 0;
         PlayerPrefManager.SetEpisodLength(episods.Length);
         for (int i = 0; i < episods.Length; i++)
@@ -167,16 +167,17 @@ public class LevelSelect : MonoBehaviour
     }
 
     /// <summary>
-    /// Colors and checks a reward slot once the saved skull count reaches boldImageCounter, and
-    /// adds 1 gold or 500 money to the saved balance for it. Later slots also turn on the checks of
-    /// earlier ones.
+    /// Colors and checks the reward slot whose milestone threshold is boldImageCounter, once the
+    /// saved skull count reaches it, and adds 1 gold or 500 money to the saved balance for it.
+    /// Later slots also turn on the checks of earlier ones.
     /// </summary>
     void SetBoldRewardImages(int Ep, int boldImageCounter)
     {
         int _skull = PlayerPrefManager.GetSkullCounting(Ep.ToString());
+        int n = episods[Ep].levels.Length;
         if (episods[Ep].FirstReward == RewardType.Gold)
         {
-            if (_skull >= boldImageCounter)
+            if (_skull >= boldImageCounter && boldImageCounter == n * 3 - (n - 2))
             {
                 FirstReward.AchiverPoint.sprite = GoldColor;
                 FirstReward.Check.gameObject.SetActive(true);
@@ -186,7 +187,7 @@ public class LevelSelect : MonoBehaviour
         }
         else if (episods[Ep].FirstReward == RewardType.Money)
         {
-            if (_skull >= boldImageCounter)
+            if (_skull >= boldImageCounter && boldImageCounter == n * 3 - (n - 2))
             {
                 FirstReward.AchiverPoint.sprite = MoneyColor;
                 FirstReward.Check.gameObject.SetActive(true);
@@ -196,7 +197,7 @@ public class LevelSelect : MonoBehaviour
 
         if (episods[Ep].SecondReward == RewardType.Gold)
         {
-            if (_skull >= boldImageCounter)
+            if (_skull >= boldImageCounter && boldImageCounter == n * 3 - (n - 1))
             {
                 FirstReward.Check.gameObject.SetActive(true);
                 SecondReward.AchiverPoint.sprite = GoldColor;
@@ -206,7 +207,7 @@ public class LevelSelect : MonoBehaviour
         }
         else if (episods[Ep].SecondReward == RewardType.Money)
         {
-            if (_skull >= boldImageCounter)
+            if (_skull >= boldImageCounter && boldImageCounter == n * 3 - (n - 1))
             {
                 FirstReward.Check.gameObject.SetActive(true);
                 SecondReward.AchiverPoint.sprite = MoneyColor;
@@ -217,7 +218,7 @@ public class LevelSelect : MonoBehaviour
 
         if (episods[Ep].ThirdReward == RewardType.Gold)
         {
-            if (_skull >= boldImageCounter)
+            if (_skull >= boldImageCounter && boldImageCounter == n * 3 - n)
             {
                 FirstReward.Check.gameObject.SetActive(true);
                 SecondReward.Check.gameObject.SetActive(true);
@@ -228,7 +229,7 @@ public class LevelSelect : MonoBehaviour
         }
         else if (episods[Ep].ThirdReward == RewardType.Money)
         {
-            if (_skull >= boldImageCounter)
+            if (_skull >= boldImageCounter && boldImageCounter == n * 3 - n)
             {
                 FirstReward.Check.gameObject.SetActive(true);
                 SecondReward.Check.gameObject.SetActive(true);

@@ -67,24 +67,29 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.AI
 {
-    /// <summary>Walks its object straight toward its destination at its speed, every frame.</summary>
+    /// <summary>Walks its object straight toward its destination at its speed, every frame. A new
+    /// destination's path is found in the agent's next frame: until then pathPending is true and,
+    /// with no path before it, remainingDistance reads 0.</summary>
     public class NavMeshAgent : Behaviour
     {
         public float speed = 3.5f;
         public float stoppingDistance;
-        bool hasDestination;
+        bool hasPath;
         Vector3 target;
+        public bool pathPending { get; private set; }
         public Vector3 destination { get { return target; } set { SetDestination(value); } }
         public bool SetDestination(Vector3 point)
         {
             target = point;
-            hasDestination = true;
+            pathPending = true;
             return true;
         }
-        public float remainingDistance { get { return hasDestination ? Vector3.Distance(transform.position, target) : Mathf.Infinity; } }
+        public float remainingDistance { get { return hasPath ? Vector3.Distance(transform.position, target) : pathPending ? 0f : Mathf.Infinity; } }
         internal override void EngineUpdate()
         {
-            if (hasDestination && remainingDistance > stoppingDistance)
+            hasPath |= pathPending;
+            pathPending = false;
+            if (hasPath && remainingDistance > stoppingDistance)
                 transform.position = Vector3.MoveTowards(transform.position, target, speed * Time.deltaTime);
         }
     }

@@ -82,7 +82,9 @@ public class LevelEventTests : MissionHarness
         Assert.Null(Line("Crosshair"));
         Assert.Equal("HUD alpha=0", Line("HUD"));
         Assert.Contains("pos=(0, 0, 492)", Line("CompanionFollow"));
-        Do("wait 3");
+        Do("wait 0.7");
+        Assert.DoesNotContain("IsJump", Line("Boss"));
+        Do("wait 2.3");
         Assert.Contains("IsWalk=True IsJump=True", Line("Boss"));
         Assert.NotNull(Get<Rigidbody>("Boss"));
         Assert.Null(Get<UnityEngine.AI.NavMeshAgent>("Boss"));
@@ -129,6 +131,8 @@ public class EnemyTests : MissionHarness
         Assert.NotNull(GameObject.Find("ThugBody").transform.Find("HitParticle(Clone)"));
         Do("wait 2.1");
         Assert.Null(GameObject.Find("ThugBody").transform.Find("HitParticle(Clone)"));
+        Do("wait 1");
+        Assert.Null(GameObject.Find("SoundHit"));
         Assert.Equal(3, LevelManager._instance.Objectives);
 
         Get<Animator>("Zombie1").SetBool("IsAttack", true);
@@ -148,6 +152,8 @@ public class EnemyTests : MissionHarness
         FromMenu(2);
         Do("shoot TruckBody 20", "bump TruckBody ZombieHand");
         Assert.Equal("TruckHealth slider=30/50", Line("TruckHealth"));
+        Do("wait 3.1");
+        Assert.Null(GameObject.Find("SoundHit"));
     }
 
     [Fact]

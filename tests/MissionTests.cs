@@ -15,6 +15,7 @@ public class LevelSelectTests : MissionHarness
         Assert.Contains("[tap]", Line("Level3"));
         Assert.Null(Line("Level3Lock"));
         Assert.Contains("[locked]", Line("Level4"));
+        Assert.Equal("LevelPanel pos=(-580, 0, 0)", Line("LevelPanel"));
         Assert.Equal("Level1Star3 image=Star", Line("Level1Star3"));
         Assert.Equal("Level2Star2 image=Star", Line("Level2Star2"));
         Assert.EndsWith("(hidden)", Line("Level2Star3"));
@@ -54,11 +55,13 @@ public class LevelSelectTests : MissionHarness
         Assert.Equal(0, PlayerPrefManager.GetGold() + PlayerPrefManager.GetMoney());
         PlayerPrefManager.SetSkullCounting(8, "0");
         Do("load 3 - LevelSelect", "wait 0.1");
-        Assert.Equal(2, PlayerPrefManager.GetGold());
-        Assert.Equal(500, PlayerPrefManager.GetMoney());
+        Assert.Equal("Reward3 image=GoldColor", Line("Reward3"));
+        Assert.Equal("Reward1 image=GoldGray", Line("Reward1"));
+        Assert.Equal(1, PlayerPrefManager.GetGold());
+        Assert.Equal(0, PlayerPrefManager.GetMoney());
         Do("load 3 - LevelSelect", "wait 0.1");
-        Assert.Equal(2, PlayerPrefManager.GetGold());
-        Assert.Equal(500, PlayerPrefManager.GetMoney());
+        Assert.Equal(1, PlayerPrefManager.GetGold());
+        Assert.Equal(0, PlayerPrefManager.GetMoney());
     }
 
     [Fact]
@@ -71,7 +74,7 @@ public class LevelSelectTests : MissionHarness
         Assert.Equal("SkullBar slider=9/12", Line("SkullBar"));
         Assert.Equal("Reward2 image=MoneyColor", Line("Reward2"));
         Assert.Equal(500, PlayerPrefManager.GetMoney());
-        Assert.Equal(2, PlayerPrefManager.GetGold());
+        Assert.Equal(0, PlayerPrefManager.GetGold());
         Assert.Null(Line("ObjectivePanel"));
     }
 }
