@@ -78,7 +78,7 @@ public class LevelManager : MonoBehaviour
         }
         // SessionStatus 1 means the player came through the menus; any other value is a direct
         // scene start, which forces the inspector StartLevel.
-        if (GameManager.Instance.SessionStatus != 1)
+        if (GameManager.Instance.SessionStatus != GameManager.eTypes.OpenWorld)
         {
             GameManager.Instance.CurrentLevel = StartLevel;
         }
@@ -155,7 +155,7 @@ public class LevelManager : MonoBehaviour
     /// </summary>
     void ActivateLevel()
     {
-        if (GameManager.Instance.SessionStatus != 1)
+        if (GameManager.Instance.SessionStatus != GameManager.eTypes.OpenWorld)
         {
             int level = StartLevel - 1;
 
@@ -306,7 +306,7 @@ public class LevelManager : MonoBehaviour
             LevelEnd = true;
             Game_Elements.LevelFailedSecond.SetActive(true);
             Game_Elements.LevelFailedButton.SetActive(true);
-            if (GameManager.Instance.SessionStatus != 1)
+            if (GameManager.Instance.SessionStatus != GameManager.eTypes.OpenWorld)
             {
                 for (int i = 0; i < Game_Elements.InputPanal.Length; i++)
                 {
@@ -371,7 +371,7 @@ public class LevelManager : MonoBehaviour
                     }
                 }
             }
-            if (GameManager.Instance.SessionStatus != 1)
+            if (GameManager.Instance.SessionStatus != GameManager.eTypes.OpenWorld)
             {
                 for (int i = 0; i < Game_Elements.InputPanal.Length; i++)
                 {
@@ -423,7 +423,7 @@ public class LevelManager : MonoBehaviour
     /// </summary>
     void PlayLevelFailedFx()
     {
-        if (GameManager.Instance.SessionStatus != 1)
+        if (GameManager.Instance.SessionStatus != GameManager.eTypes.OpenWorld)
         {
             int level = StartLevel - 1;
             PlayerPrefManager.SetEarnMoney(PlayerPrefManager.GetEarnMoney());
@@ -467,7 +467,7 @@ public class LevelManager : MonoBehaviour
     /// </summary>
     void PlayLevelCompleteFx()
     {
-        if (GameManager.Instance.SessionStatus != 1)
+        if (GameManager.Instance.SessionStatus != GameManager.eTypes.OpenWorld)
         {
             int level = StartLevel - 1;
             PlayerPrefManager.SetEarnMoney(PlayerPrefManager.GetEarnMoney() + Levels[level].Money);
@@ -590,7 +590,7 @@ public class LevelManager : MonoBehaviour
         playButton();
         // Marks later mission starts as coming from the menus, so Awake keeps the chosen level
         // instead of StartLevel.
-        GameManager.Instance.SessionStatus = 1;
+        GameManager.Instance.SessionStatus = GameManager.eTypes.OpenWorld;
         Game_Elements.LevelCompleteFX.GetComponent<AudioSource>().enabled = false;
         for (int i = 0; i < Game_Elements.InputPanal.Length; i++)
         {

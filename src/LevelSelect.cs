@@ -392,7 +392,7 @@ public class LevelSelect : MonoBehaviour
                 // Loads the level last chosen through OnlevelClick.
                 int _levelNumber = PlayerPrefManager.GetCurrentLevel(i.ToString());
                 MoveToGamePlayer(episods[i].levels[_levelNumber].LevelSceneName, _levelNumber);
-                GameManager.Instance.SessionStatus = 1;
+                GameManager.Instance.SessionStatus = GameManager.eTypes.OpenWorld;
             }
         }
         TextTyper.instence.StopTyping();
@@ -402,7 +402,7 @@ public class LevelSelect : MonoBehaviour
 
         // The level index and session state are stored before the load begins.
         GameManager.Instance.CurrentLevel = LevelNumber;
-        GameManager.Instance.SessionStatus = 1;
+        GameManager.Instance.SessionStatus = GameManager.eTypes.OpenWorld;
         Load_Screen.SetActive(true);
         bl_SceneLoader.instence.LoadLevel(SceneName);
     }

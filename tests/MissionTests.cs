@@ -40,7 +40,7 @@ public class LevelSelectTests : MissionHarness
         Assert.Equal(1f, AudioListener.volume);
         Assert.Contains("would quit", Do("click QuitButton"));
         Do("click PlayLevelButton", "wait 1");
-        Assert.Equal(1, GameManager.Instance.SessionStatus);
+        Assert.Equal(GameManager.eTypes.OpenWorld, GameManager.Instance.SessionStatus);
         Assert.NotNull(Line("Level3"));
 
         PlayerPrefs.SetString("LastBonusClick", "0");
