@@ -6,11 +6,9 @@ public class ActivateGunScipt : MonoBehaviour {
 		// Outside OpenWorld, the gun comes from the inspector index. In OpenWorld, it comes from
 		// the saved current gun. Both must be valid indexes into guns.
 		if (GameManager.Instance.SessionStatus != GameManager.eTypes.OpenWorld) {
-			int gun = GunNumber;
-			guns[gun].SetActive(true);
+			guns[GunNumber].SetActive(true);
 		} else {
-			int gun=PlayerPrefManager.GetCurrentGun();
-			guns[gun].SetActive(true);
+			guns[PlayerPrefManager.GetCurrentGun()].SetActive(true);
 		}
 	}
 }

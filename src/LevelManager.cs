@@ -191,8 +191,6 @@ public class LevelManager : MonoBehaviour
             if (PlayerPrefManager.GetEpisod() == i)
             {
                 AudioListener.pause = true;
-                int currentLevel = PlayerPrefManager.GetCurrentLevel(i.ToString());
-                
                 Time.timeScale = 0;
             }
         }
