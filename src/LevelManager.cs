@@ -170,14 +170,14 @@ public class LevelManager : MonoBehaviour
         else
         {
             // The level chosen in the saved episode, the one the result code reads.
-            int l = PlayerPrefManager.GetCurrentLevel((PlayerPrefManager.GetEpisod()).ToString());
+            int level = PlayerPrefManager.GetCurrentLevel((PlayerPrefManager.GetEpisod()).ToString());
 
-            Levels[l].LevelObject.SetActive(true);
-            Levels[l].Player.SetActive(true);
+            Levels[level].LevelObject.SetActive(true);
+            Levels[level].Player.SetActive(true);
             enableCrossHair = true;
-            Objectives = Levels[l].Objective;
-            LevelTime = Levels[l].LevelTime;
-            isTimerEnabled = Levels[l].isTimeBased;
+            Objectives = Levels[level].Objective;
+            LevelTime = Levels[level].LevelTime;
+            isTimerEnabled = Levels[level].isTimeBased;
 
         }
     }
@@ -328,8 +328,8 @@ public class LevelManager : MonoBehaviour
                 {
                     Game_Elements.InputPanal[i].SetActive(false);
                 }
-                int l = PlayerPrefManager.GetCurrentLevel(((PlayerPrefManager.GetEpisod()).ToString()));
-                Levels[l].Player.SetActive(false);
+                int level = PlayerPrefManager.GetCurrentLevel(((PlayerPrefManager.GetEpisod()).ToString()));
+                Levels[level].Player.SetActive(false);
                 Game_Elements.LevelFailedSecond.SetActive(false);
                 Game_Elements.LevelFailedButton.SetActive(false);
                 Game_Elements.LevelFailedFirst.SetActive(true);
@@ -393,8 +393,8 @@ public class LevelManager : MonoBehaviour
                 {
                     Game_Elements.InputPanal[i].SetActive(false);
                 }
-                int l = PlayerPrefManager.GetCurrentLevel(((PlayerPrefManager.GetEpisod()).ToString()));
-                Levels[l].Player.SetActive(false);
+                int level = PlayerPrefManager.GetCurrentLevel(((PlayerPrefManager.GetEpisod()).ToString()));
+                Levels[level].Player.SetActive(false);
                 LevelEnd = true;
                 Game_Elements.LevelCompleteSecond.SetActive(false);
                 Game_Elements.LevelCompleteButton.SetActive(false);
