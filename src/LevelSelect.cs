@@ -88,26 +88,26 @@ public class LevelSelect : MonoBehaviour
                     FillImage.value++;
                     SkullCount.text = FillImage.value.ToString();
                 }
-                int _gold = PlayerPrefManager.GetRewardSkull(i.ToString(), i_firstReward.ToString());
-                int _silver = PlayerPrefManager.GetRewardSkull(i.ToString(), i_secondReward.ToString());
-                int _diamond = PlayerPrefManager.GetRewardSkull(i.ToString(), i_thirdReward.ToString());
+                int _firstGranted = PlayerPrefManager.GetRewardSkull(i.ToString(), i_firstReward.ToString());
+                int _secondGranted = PlayerPrefManager.GetRewardSkull(i.ToString(), i_secondReward.ToString());
+                int _thirdGranted = PlayerPrefManager.GetRewardSkull(i.ToString(), i_thirdReward.ToString());
                 
                 // For n levels the thresholds are 2n+2, 2n+1 and 2n; with 10 levels that is
                 // 22, 21 and 20. The first milestone needs the most skulls, and with one level
                 // its threshold of 4 exceeds the maximum of 3. The else-if chain grants at
                 // most one milestone per Start, and the saved flag lets a later visit grant
                 // the next one.
-                if (SkullCounter >= episods[i].levels.Length * 3 - (episods[i].levels.Length - 2) && _gold == 0)
+                if (SkullCounter >= episods[i].levels.Length * 3 - (episods[i].levels.Length - 2) && _firstGranted == 0)
                 {
                     PlayerPrefManager.SetRewardSkull(1, i.ToString(), i_firstReward.ToString());
                     SetBoldRewardImages(i, episods[i].levels.Length * 3 - (episods[i].levels.Length - 2));
                 }
-                else if (SkullCounter >= episods[i].levels.Length * 3 - (episods[i].levels.Length - 1) && _silver == 0)
+                else if (SkullCounter >= episods[i].levels.Length * 3 - (episods[i].levels.Length - 1) && _secondGranted == 0)
                 {
                     PlayerPrefManager.SetRewardSkull(1, i.ToString(), i_secondReward.ToString());
                     SetBoldRewardImages(i, episods[i].levels.Length * 3 - (episods[i].levels.Length - 1));
                 }
-                else if (SkullCounter >= episods[i].levels.Length * 3 - episods[i].levels.Length && _diamond == 0)
+                else if (SkullCounter >= episods[i].levels.Length * 3 - episods[i].levels.Length && _thirdGranted == 0)
                 {
                     PlayerPrefManager.SetRewardSkull(1, i.ToString(), i_thirdReward.ToString());
                     // (n - 0) is n, which gives the 2n threshold.
