@@ -32,11 +32,11 @@ public class CustomDamager :AS_BulletHiter
 			// that Instantiate copies; the template is destroyed once copied.
 			GameObject GO = new GameObject ("SoundHit");
 			GO.AddComponent <AS_SoundOnHit>();
-			GameObject F= Instantiate(GO, collision.transform.position, Quaternion.identity);
+			GameObject sound= Instantiate(GO, collision.transform.position, Quaternion.identity);
 			Destroy(GO);
-			F.GetComponent<AS_SoundOnHit>().Sounds=Sounds;
-			F.gameObject.transform.parent =gameObject.transform;
-			Destroy(F,3);
+			sound.GetComponent<AS_SoundOnHit>().Sounds=Sounds;
+			sound.gameObject.transform.parent =gameObject.transform;
+			Destroy(sound,3);
 		}
 	}
 	/// <summary>
